@@ -14,6 +14,7 @@ using System.Web.UI.HtmlControls;
 public partial class Vehicle_Details : System.Web.UI.Page
 {
     static string collegecode = "";
+    DAccess2 d2 = new DAccess2();
 
     #region PageLoad
 
