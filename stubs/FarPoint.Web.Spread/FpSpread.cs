@@ -57,6 +57,12 @@ namespace FarPoint.Web.Spread
 
         protected override HtmlTextWriterTag TagKey { get { return HtmlTextWriterTag.Div; } }
 
+        protected override void AddAttributesToRender(HtmlTextWriter writer)
+        {
+            base.AddAttributesToRender(writer);
+            writer.AddStyleAttribute(HtmlTextWriterStyle.Overflow, "auto");
+        }
+
         protected override void RenderContents(HtmlTextWriter writer)
         {
             SheetView sheet = sheets[0];

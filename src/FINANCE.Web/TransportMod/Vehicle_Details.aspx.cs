@@ -26,6 +26,7 @@ public partial class Vehicle_Details : System.Web.UI.Page
             if (!Page.IsPostBack)
             {
                 bindclg();
+                bindvehicle();
                 collegecode = Session["collegecode"].ToString();
                 txt_vech.Enabled = false;
             }
@@ -45,6 +46,19 @@ public partial class Vehicle_Details : System.Web.UI.Page
     protected void bindclg()
     {
 
+    }
+
+    #endregion
+
+    #region BindVehicle
+
+    protected void bindvehicle()
+    {
+        DataSet ds = d2.select_method_wo_parameter("select VehicleID from vehicle_master order by VehicleID", "Text");
+        vehiclechecklist.DataSource = ds;
+        vehiclechecklist.DataTextField = "VehicleID";
+        vehiclechecklist.DataValueField = "VehicleID";
+        vehiclechecklist.DataBind();
     }
 
     #endregion
@@ -74,7 +88,7 @@ public partial class Vehicle_Details : System.Web.UI.Page
             if (ds.Tables[0].Rows.Count > 0)
             {
 
-                Fp_Vehicle.Sheets[0].ColumnCount = 4;
+                Fp_Vehicle.Sheets[0].ColumnCount = 23;
                 Fp_Vehicle.Sheets[0].RowCount = 0;
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
@@ -183,7 +197,139 @@ public partial class Vehicle_Details : System.Web.UI.Page
                     {
                         Fp_Vehicle.Sheets[0].Columns[22].Width = 120;
                     }
+
+                    if (filename1 == "VehicleID")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 1].Text = "VehicleId";
+
+                    }
+                    else if (filename1 == "OwnerName")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 2].Text = "OwnerName";
+
+                    }
+                    else if (filename1 == "VehicleModel")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 3].Text = "VehicleModel";
+
+
+
+                    }
+                    else if (filename1 == "MnfYear")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 4].Text = "MnfYear";
+
+
+
+                    }
+                    else if (filename1 == "MnfCo")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 5].Text = "MnfCo";
+
+
+
+                    }
+                    else if (filename1 == "CostofPurchase")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 6].Text = "Cost of Purchase";
+                    }
+                    else if (filename1 == "WarrantyPeriod")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 7].Text = "Warranty Period";
+
+                    }
+                    else if (filename1 == "InsuranceType")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 8].Text = "Insurance Type";
+
+
+                    }
+                    else if (filename1 == "InsuranceDate")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 9].Text = "Insurance Date";
+
+
+                    }
+                    else if (filename1 == "InsuranceAmt")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 10].Text = "Insurance Amt";
+
+                    }
+                    else if (filename1 == "CompName")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 11].Text = "CompName";
+                    }
+                    else if (filename1 == "PolicyNo")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 12].Text = "PolicyNo";
+                    }
+                    else if (filename1 == "PolicyDur")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 13].Text = "PolicyDura";
+                    }
+                    else if (filename1 == "CoveredDate")
+                    {
+
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 14].Text = "CoveredDate";
+                    }
+                    else if (filename1 == "CoveredUpto")
+                    {
+
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 15].Text = "CoveredUpto";
+                    }
+                    else if (filename1 == "TaxCertNo")
+                    {
+
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 16].Text = "TaxCertNo";
+
+
+                    }
+                    else if (filename1 == "TaxDate")
+                    {
+
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 17].Text = "TaxDate";
+                    }
+                    else if (filename1 == "TaxAmt")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 18].Text = "TaxAmt";
+                    }
+                    else if (filename1 == "RTOName")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 19].Text = "RTOName";
+                    }
+                    else if (filename1 == "FCnumber")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 20].Text = "FCnumber";
+                    }
+                    else if (filename1 == "MaintainDeptid")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 21].Text = "Maintain Dept";
+                    }
+                    else if (filename1 == "StoreId")
+                    {
+                        Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 22].Text = "Store";
+                    }
                 }
+
+                #region Rows
+
+                string vehicles = "";
+                foreach (ListItem li in vehiclechecklist.Items)
+                {
+                    if (li.Selected)
+                        vehicles += ",'" + li.Value + "'";
+                }
+                DataSet dsvehicle = d2.select_method_wo_parameter("select row_number() over (order by VehicleID) as SNo, VehicleID, OwnerName, VehicleModel, MnfYear, MnfCo, CostofPurchase, WarrantyPeriod, InsuranceType, InsuranceDate, InsuranceAmt, CompName, PolicyNo, PolicyDur, CoveredDate, CoveredUpto, TaxCertNo, TaxDate, TaxAmt, RTOName, FCnumber, MaintainDeptid, StoreId from vehicle_master where VehicleID in (''" + vehicles + ") order by VehicleID", "Text");
+                Fp_Vehicle.Sheets[0].RowCount = dsvehicle.Tables[0].Rows.Count;
+                for (int col = 1; col < dsvehicle.Tables[0].Columns.Count; col++)
+                    Fp_Vehicle.Sheets[0].Columns[col].Visible = ds.Tables[0].Select("column_name='" + dsvehicle.Tables[0].Columns[col].ColumnName + "'").Length > 0;
+                for (int row = 0; row < dsvehicle.Tables[0].Rows.Count; row++)
+                {
+                    for (int col = 0; col < dsvehicle.Tables[0].Columns.Count; col++)
+                        Fp_Vehicle.Sheets[0].Cells[row, col].Text = Convert.ToString(dsvehicle.Tables[0].Rows[row][col]);
+                }
+
+                #endregion
 
 
 
@@ -219,118 +365,6 @@ public partial class Vehicle_Details : System.Web.UI.Page
 
 
                 Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 0].Text = "S.No";
-
-                if (filename1 == "VehicleID")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 1].Text = "VehicleId";
-
-                }
-                else if (filename1 == "OwnerName")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 2].Text = "OwnerName";
-
-                }
-                else if (filename1 == "VehicleModel")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 3].Text = "VehicleModel";
-
-
-
-                }
-                else if (filename1 == "MnfYear")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 4].Text = "MnfYear";
-
-
-
-                }
-                else if (filename1 == "MnfCo")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 5].Text = "MnfCo";
-
-
-
-                }
-                else if (filename1 == "CostofPurchase")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 6].Text = "Cost of Purchase";
-                }
-                else if (filename1 == "WarrantyPeriod")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 7].Text = "Warranty Period";
-
-                }
-                else if (filename1 == "InsuranceType")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 8].Text = "Insurance Type";
-
-
-                }
-                else if (filename1 == "InsuranceDate")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 9].Text = "Insurance Date";
-
-
-                }
-                else if (filename1 == "InsuranceAmt")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 10].Text = "Insurance Amt";
-
-                }
-                else if (filename1 == "CompName")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 11].Text = "CompName";
-                }
-                else if (filename1 == "PolicyNo")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 12].Text = "PolicyNo";
-                }
-                else if (filename1 == "PolicyDur")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 13].Text = "PolicyDura";
-                }
-                else if (filename1 == "CoveredDate")
-                {
-
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 14].Text = "CoveredDate";
-                }
-                else if (filename1 == "CoveredUpto")
-                {
-
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 15].Text = "CoveredUpto";
-                }
-                else if (filename1 == "TaxCertNo")
-                {
-
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 16].Text = "TaxCertNo";
-
-
-                }
-                else if (filename1 == "TaxDate")
-                {
-
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 17].Text = "TaxDate";
-                }
-                else if (filename1 == "TaxAmt")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 18].Text = "TaxAmt";
-                }
-                else if (filename1 == "RTOName")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 19].Text = "RTOName";
-                }
-                else if (filename1 == "FCnumber")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 20].Text = "FCnumber";
-                }
-                else if (filename1 == "MaintainDeptid")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 21].Text = "Maintain Dept";
-                }
-                else if (filename1 == "StoreId")
-                {
-                    Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 22].Text = "Store";
-                }
 
                 Fp_Vehicle.Sheets[0].PageSize = 1000;
                 Fp_Vehicle.Sheets[0].ColumnHeader.Rows[0].HorizontalAlign = HorizontalAlign.Center;
@@ -385,7 +419,6 @@ public partial class Vehicle_Details : System.Web.UI.Page
                 Fp_Vehicle.ActiveSheetView.PageSize = Fp_Vehicle.Sheets[0].RowCount;
             }
 
-            lbl_errmsg.Text = "";
             Fp_Vehicle.Visible = true;
 
         }
@@ -413,8 +446,6 @@ public partial class Vehicle_Details : System.Web.UI.Page
         lbl22.ForeColor = System.Drawing.Color.Black;
 
         FarPoint.Web.Spread.TextCellType txtpage = new FarPoint.Web.Spread.TextCellType();
-
-        ddlpage.Focus();
 
         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, Fp_Vehicle.Sheets[0].ColumnCount - 1].CellType = txtpage;
         Fp_Vehicle.Sheets[0].Columns[Fp_Vehicle.Sheets[0].ColumnCount - 1].Width = 60;
@@ -518,7 +549,7 @@ public partial class Vehicle_Details : System.Web.UI.Page
         {
             for (int i = 0; i < vehiclechecklist.Items.Count; i++)
             {
-                vehiclechecklist.Items[i].Selected = Convert.ToBoolean(status);
+                vehiclechecklist.Items[i].Selected = status == "1";
             }
             btnMainGo_Click(sender, e);
         }
