@@ -85,53 +85,35 @@ namespace FarPoint.Web.Spread
         }
     }
 
-    public class SheetView
+    public class SheetView : Grid
     {
-        int rowCount;
-
         public SheetView()
         {
-            Columns = new Bands();
-            Cells = new CellGrid();
-            ColumnHeader = new Header();
-            RowHeader = new Header();
-            SheetCorner = new Header();
-            DefaultStyle = new StyleInfo();
+            ColumnHeader = new Grid();
+            RowHeader = new Grid();
+            SheetCorner = new Grid();
         }
 
         public string SheetName { get; set; }
         public bool AutoPostBack { get; set; }
         public int PageSize { get; set; }
-        public Bands Columns { get; private set; }
-        public CellGrid Cells { get; private set; }
-        public Header ColumnHeader { get; private set; }
-        public Header RowHeader { get; private set; }
-        public Header SheetCorner { get; private set; }
-        public StyleInfo DefaultStyle { get; private set; }
+        public Grid ColumnHeader { get; private set; }
+        public Grid RowHeader { get; private set; }
+        public Grid SheetCorner { get; private set; }
 
-        // Fewer rows or columns drop the cells that fall outside them, as in a real sheet.
-        public int RowCount
+        public override int ColumnCount
         {
-            get { return rowCount; }
-            set { rowCount = value; Cells.Trim(value, ColumnCount); }
-        }
-
-        public int ColumnCount
-        {
-            get { return Columns.Count; }
-            set
-            {
-                Columns.Count = value;
-                Cells.Trim(rowCount, value);
-                ColumnHeader.Cells.Trim(int.MaxValue, value);
-            }
+            get { return base.ColumnCount; }
+            set { base.ColumnCount = ColumnHeader.ColumnCount = value; }
         }
     }
 
-    // The column header, the row header or the sheet corner.
-    public class Header
+    // Rows, columns and their cells: a sheet, its column header, row header or corner.
+    public class Grid
     {
-        public Header()
+        int rowCount;
+
+        public Grid()
         {
             Visible = true;
             Columns = new Bands();
@@ -141,16 +123,22 @@ namespace FarPoint.Web.Spread
         }
 
         public bool Visible { get; set; }
-        public int RowCount { get; set; }
         public Bands Columns { get; private set; }
         public Bands Rows { get; private set; }
         public CellGrid Cells { get; private set; }
         public StyleInfo DefaultStyle { get; private set; }
 
-        public int ColumnCount
+        // Fewer rows or columns drop the cells that fall outside them, as in a real sheet.
+        public int RowCount
+        {
+            get { return rowCount; }
+            set { rowCount = value; Cells.Trim(value, ColumnCount); }
+        }
+
+        public virtual int ColumnCount
         {
             get { return Columns.Count; }
-            set { Columns.Count = value; }
+            set { Columns.Count = value; Cells.Trim(rowCount, value); }
         }
 
         public HeaderWidth PreferredWidth { get { return new HeaderWidth(Columns.Count * 40); } }
