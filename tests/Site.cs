@@ -15,14 +15,14 @@ class Site
 
     public string Html { get; private set; }
 
-    public string Get(string path)
+    public void Get(string path)
     {
         this.path = path;
-        return Html = client.GetStringAsync(path).Result;
+        Html = client.GetStringAsync(path).Result;
     }
 
     // Posts the form as a browser does: its hidden and text fields and ticked boxes, with the changes given.
-    public string PostBack(Dictionary<string, string> changes)
+    public void PostBack(Dictionary<string, string> changes)
     {
         var fields = new Dictionary<string, string>();
         foreach (Match input in Regex.Matches(Html, "<input [^>]*>"))
@@ -33,15 +33,12 @@ class Site
             fields[name] = Attr(tag, "value") ?? "on";
         }
         foreach (var change in changes)
-            if (change.Value == null)
-                fields.Remove(change.Key);
-            else
-                fields[change.Key] = change.Value;
+            fields[change.Key] = change.Value;
         var response = client.PostAsync(path, new FormUrlEncodedContent(fields)).Result;
-        return Html = response.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result;
+        Html = response.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result;
     }
 
-    // The inner HTML of the element with this id, up to its first closing tag of the given name.
+    // The page from the element with this id up to the first closing tag given after it.
     public string Part(string id, string closing)
     {
         int start = Html.IndexOf("id=\"" + id + "\"");
