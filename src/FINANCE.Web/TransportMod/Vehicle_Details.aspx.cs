@@ -79,10 +79,10 @@ public partial class Vehicle_Details : System.Web.UI.Page
         Fp_Vehicle.Sheets[0].RowHeader.Columns.Count = 0;
 
 
-        string filename1 = "";
+        string columnname = "";
 
-        string vehicleid1 = "select column_name from vehicle_master_setting where view_name='VehicleMaster' and isnull(IsEnabled,'0')='1'";
-        ds = d2.select_method_wo_parameter(vehicleid1, "Text");
+        string columnquery = "select column_name from vehicle_master_setting where view_name='VehicleMaster' and isnull(IsEnabled,'0')='1'";
+        ds = d2.select_method_wo_parameter(columnquery, "Text");
         if (ds.Tables.Count > 0)
         {
             if (ds.Tables[0].Rows.Count > 0)
@@ -93,219 +93,219 @@ public partial class Vehicle_Details : System.Web.UI.Page
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
 
-                    filename1 = Convert.ToString(dr["column_name"]);
+                    columnname = Convert.ToString(dr["column_name"]);
 
-                    if (filename1 == "VehicleID")
+                    if (columnname == "VehicleID")
                     {
                         Fp_Vehicle.Sheets[0].Columns[1].Width = 120;
 
                     }
-                    else if (filename1 == "OwnerName")
+                    else if (columnname == "OwnerName")
                     {
                         Fp_Vehicle.Sheets[0].Columns[2].Width = 130;
                     }
-                    else if (filename1 == "VehicleModel")
+                    else if (columnname == "VehicleModel")
                     {
                         Fp_Vehicle.Sheets[0].Columns[3].Width = 130;
 
                     }
-                    else if (filename1 == "MnfYear")
+                    else if (columnname == "MnfYear")
                     {
 
                         Fp_Vehicle.Sheets[0].Columns[4].Width = 120;
 
                     }
-                    else if (filename1 == "MnfCo")
+                    else if (columnname == "MnfCo")
                     {
                         Fp_Vehicle.Sheets[0].Columns[5].Width = 120;
 
                     }
-                    else if (filename1 == "CostofPurchase")
+                    else if (columnname == "CostofPurchase")
                     {
                         Fp_Vehicle.Sheets[0].Columns[6].Width = 120;
 
                     }
-                    else if (filename1 == "WarrantyPeriod")
+                    else if (columnname == "WarrantyPeriod")
                     {
                         Fp_Vehicle.Sheets[0].Columns[7].Width = 120;
 
                     }
-                    else if (filename1 == "InsuranceType")
+                    else if (columnname == "InsuranceType")
                     {
                         Fp_Vehicle.Sheets[0].Columns[8].Width = 120;
 
                     }
-                    else if (filename1 == "InsuranceDate")
+                    else if (columnname == "InsuranceDate")
                     {
                         Fp_Vehicle.Sheets[0].Columns[9].Width = 120;
 
                     }
-                    else if (filename1 == "InsuranceAmt")
+                    else if (columnname == "InsuranceAmt")
                     {
                         Fp_Vehicle.Sheets[0].Columns[10].Width = 120;
 
                     }
-                    else if (filename1 == "CompName")
+                    else if (columnname == "CompName")
                     {
                         Fp_Vehicle.Sheets[0].Columns[11].Width = 120;
 
                     }
-                    else if (filename1 == "PolicyNo")
+                    else if (columnname == "PolicyNo")
                     {
                         Fp_Vehicle.Sheets[0].Columns[12].Width = 120;
 
                     }
-                    else if (filename1 == "PolicyDur")
+                    else if (columnname == "PolicyDur")
                     {
                         Fp_Vehicle.Sheets[0].Columns[13].Width = 120;
 
                     }
-                    else if (filename1 == "CoveredDate")
+                    else if (columnname == "CoveredDate")
                     {
                         Fp_Vehicle.Sheets[0].Columns[14].Width = 120;
                     }
-                    else if (filename1 == "CoveredUpto")
+                    else if (columnname == "CoveredUpto")
                     {
                         Fp_Vehicle.Sheets[0].Columns[15].Width = 120;
                     }
-                    else if (filename1 == "TaxCertNo")
+                    else if (columnname == "TaxCertNo")
                     {
                         Fp_Vehicle.Sheets[0].Columns[16].Width = 120;
 
                     }
-                    else if (filename1 == "TaxDate")
+                    else if (columnname == "TaxDate")
                     {
                         Fp_Vehicle.Sheets[0].Columns[17].Width = 120;
                     }
-                    else if (filename1 == "TaxAmt")
+                    else if (columnname == "TaxAmt")
                     {
                         Fp_Vehicle.Sheets[0].Columns[18].Width = 120;
                     }
-                    else if (filename1 == "RTOName")
+                    else if (columnname == "RTOName")
                     {
                         Fp_Vehicle.Sheets[0].Columns[19].Width = 120;
                     }
-                    else if (filename1 == "FCnumber")
+                    else if (columnname == "FCnumber")
                     {
                         Fp_Vehicle.Sheets[0].Columns[20].Width = 120;
                     }
-                    else if (filename1 == "MaintainDeptid")
+                    else if (columnname == "MaintainDeptid")
                     {
                         Fp_Vehicle.Sheets[0].Columns[21].Width = 120;
                     }
-                    else if (filename1 == "StoreId")
+                    else if (columnname == "StoreId")
                     {
                         Fp_Vehicle.Sheets[0].Columns[22].Width = 120;
                     }
 
-                    if (filename1 == "VehicleID")
+                    if (columnname == "VehicleID")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 1].Text = "VehicleId";
 
                     }
-                    else if (filename1 == "OwnerName")
+                    else if (columnname == "OwnerName")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 2].Text = "OwnerName";
 
                     }
-                    else if (filename1 == "VehicleModel")
+                    else if (columnname == "VehicleModel")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 3].Text = "VehicleModel";
 
 
 
                     }
-                    else if (filename1 == "MnfYear")
+                    else if (columnname == "MnfYear")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 4].Text = "MnfYear";
 
 
 
                     }
-                    else if (filename1 == "MnfCo")
+                    else if (columnname == "MnfCo")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 5].Text = "MnfCo";
 
 
 
                     }
-                    else if (filename1 == "CostofPurchase")
+                    else if (columnname == "CostofPurchase")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 6].Text = "Cost of Purchase";
                     }
-                    else if (filename1 == "WarrantyPeriod")
+                    else if (columnname == "WarrantyPeriod")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 7].Text = "Warranty Period";
 
                     }
-                    else if (filename1 == "InsuranceType")
+                    else if (columnname == "InsuranceType")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 8].Text = "Insurance Type";
 
 
                     }
-                    else if (filename1 == "InsuranceDate")
+                    else if (columnname == "InsuranceDate")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 9].Text = "Insurance Date";
 
 
                     }
-                    else if (filename1 == "InsuranceAmt")
+                    else if (columnname == "InsuranceAmt")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 10].Text = "Insurance Amt";
 
                     }
-                    else if (filename1 == "CompName")
+                    else if (columnname == "CompName")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 11].Text = "CompName";
                     }
-                    else if (filename1 == "PolicyNo")
+                    else if (columnname == "PolicyNo")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 12].Text = "PolicyNo";
                     }
-                    else if (filename1 == "PolicyDur")
+                    else if (columnname == "PolicyDur")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 13].Text = "PolicyDura";
                     }
-                    else if (filename1 == "CoveredDate")
+                    else if (columnname == "CoveredDate")
                     {
 
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 14].Text = "CoveredDate";
                     }
-                    else if (filename1 == "CoveredUpto")
+                    else if (columnname == "CoveredUpto")
                     {
 
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 15].Text = "CoveredUpto";
                     }
-                    else if (filename1 == "TaxCertNo")
+                    else if (columnname == "TaxCertNo")
                     {
 
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 16].Text = "TaxCertNo";
 
 
                     }
-                    else if (filename1 == "TaxDate")
+                    else if (columnname == "TaxDate")
                     {
 
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 17].Text = "TaxDate";
                     }
-                    else if (filename1 == "TaxAmt")
+                    else if (columnname == "TaxAmt")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 18].Text = "TaxAmt";
                     }
-                    else if (filename1 == "RTOName")
+                    else if (columnname == "RTOName")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 19].Text = "RTOName";
                     }
-                    else if (filename1 == "FCnumber")
+                    else if (columnname == "FCnumber")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 20].Text = "FCnumber";
                     }
-                    else if (filename1 == "MaintainDeptid")
+                    else if (columnname == "MaintainDeptid")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 21].Text = "Maintain Dept";
                     }
-                    else if (filename1 == "StoreId")
+                    else if (columnname == "StoreId")
                     {
                         Fp_Vehicle.Sheets[0].ColumnHeader.Cells[0, 22].Text = "Store";
                     }
