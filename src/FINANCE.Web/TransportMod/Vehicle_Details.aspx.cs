@@ -432,18 +432,18 @@ public partial class Vehicle_Details : System.Web.UI.Page
         lblpage.ForeColor = System.Drawing.Color.Black;
         DropDownList ddlpage = new DropDownList();
 
-        Label lbl11 = new Label();
-        Label lbl22 = new Label();
-        lbl11.Text = "of";
-        lbl22.Text = "Pages";
-        lbl11.Font.Bold = true;
-        lbl11.Font.Size = FontUnit.Medium;
-        lbl11.Font.Name = "Book Antiqua";
-        lbl11.ForeColor = System.Drawing.Color.Black;
-        lbl22.Font.Bold = true;
-        lbl22.Font.Size = FontUnit.Medium;
-        lbl22.Font.Name = "Book Antiqua";
-        lbl22.ForeColor = System.Drawing.Color.Black;
+        Label lblof = new Label();
+        Label lblpages = new Label();
+        lblof.Text = "of";
+        lblpages.Text = "Pages";
+        lblof.Font.Bold = true;
+        lblof.Font.Size = FontUnit.Medium;
+        lblof.Font.Name = "Book Antiqua";
+        lblof.ForeColor = System.Drawing.Color.Black;
+        lblpages.Font.Bold = true;
+        lblpages.Font.Size = FontUnit.Medium;
+        lblpages.Font.Name = "Book Antiqua";
+        lblpages.ForeColor = System.Drawing.Color.Black;
 
         FarPoint.Web.Spread.TextCellType txtpage = new FarPoint.Web.Spread.TextCellType();
 
@@ -454,8 +454,8 @@ public partial class Vehicle_Details : System.Web.UI.Page
         Fp_Vehicle.CommandBar.ButtonConfiguration.CustomPosition = FarPoint.Web.Spread.ButtonPosition.Left;
         Fp_Vehicle.CommandBar.ButtonConfiguration.CustomItems.Add(new FarPoint.Web.Spread.CustomCommandBarItem(lblpage));
         Fp_Vehicle.CommandBar.ButtonConfiguration.CustomItems.Add(new FarPoint.Web.Spread.CustomCommandBarItem(ddlpage));
-        Fp_Vehicle.CommandBar.ButtonConfiguration.CustomItems.Add(new FarPoint.Web.Spread.CustomCommandBarItem(lbl11));
-        Fp_Vehicle.CommandBar.ButtonConfiguration.CustomItems.Add(new FarPoint.Web.Spread.CustomCommandBarItem(lbl22));
+        Fp_Vehicle.CommandBar.ButtonConfiguration.CustomItems.Add(new FarPoint.Web.Spread.CustomCommandBarItem(lblof));
+        Fp_Vehicle.CommandBar.ButtonConfiguration.CustomItems.Add(new FarPoint.Web.Spread.CustomCommandBarItem(lblpages));
         Fp_Vehicle.CommandBar.ButtonConfiguration.CustomItems.Add(new FarPoint.Web.Spread.CustomCommandBarItem(lblpageset));
 
         if (Fp_Vehicle.Sheets[0].RowCount > 0)
