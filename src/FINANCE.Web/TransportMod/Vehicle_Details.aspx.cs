@@ -561,17 +561,17 @@ public partial class Vehicle_Details : System.Web.UI.Page
         {
             Panel6.Visible = true;
             vehiclecheck.Focus();
-            Int32 index = 0;
+            Int32 selectedcount = 0;
             for (int i = 0; i < vehiclechecklist.Items.Count; i++)
             {
                 if (vehiclechecklist.Items[i].Selected == true)
-                    index++;
+                    selectedcount++;
             }
-            if (index == 0)
+            if (selectedcount == 0)
                 txt_vech.Text = "-- Select--";
             else
-                txt_vech.Text = "Vehicle(" + index + ")";
-            if (index == vehiclechecklist.Items.Count)
+                txt_vech.Text = "Vehicle(" + selectedcount + ")";
+            if (selectedcount == vehiclechecklist.Items.Count)
                 vehiclecheck.Checked = true;
             else
                 vehiclecheck.Checked = false;
