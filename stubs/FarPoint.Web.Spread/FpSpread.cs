@@ -252,11 +252,6 @@ namespace FarPoint.Web.Spread
 
     public class TextCellType : BaseCellType { }
 
-    public class CheckBoxCellType : BaseCellType
-    {
-        public bool AutoPostBack { get; set; }
-    }
-
     public class StyleInfo : Style
     {
         public HorizontalAlign HorizontalAlign { get; set; }

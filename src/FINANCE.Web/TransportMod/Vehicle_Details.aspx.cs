@@ -72,8 +72,6 @@ public partial class Vehicle_Details : System.Web.UI.Page
         Fp_Vehicle.Sheets[0].AutoPostBack = true;
 
         DataSet ds = new DataSet();
-        FarPoint.Web.Spread.CheckBoxCellType chkall = new FarPoint.Web.Spread.CheckBoxCellType();
-        chkall.AutoPostBack = true;
         Fp_Vehicle.Sheets[0].SheetCorner.ColumnCount = 0;
         Fp_Vehicle.Sheets[0].ColumnHeader.RowCount = 2;
         Fp_Vehicle.Sheets[0].RowHeader.Columns.Count = 0;
