@@ -511,7 +511,7 @@ public partial class Vehicle_Details : System.Web.UI.Page
 
     protected void btnprintmaster_Click(object sender, EventArgs e)
     {
-        #region QuestionPaper
+        #region Print
 
         try
         {
